@@ -16,6 +16,7 @@ namespace OpenApp
 		public static void openApp(string AppPath, string paswrd)
 		{
 			ProjectData.ClearProjectError();
+			object accessApp = null;
 			checked
 			{
 				try
@@ -23,11 +24,11 @@ namespace OpenApp
 					// Creating the object by its ProgID starts a new, separate instance of the
 					// application each time this method is called.
 					object objectValue = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("Access.Application", ""));
-					object accessApp = objectValue;
+					accessApp = objectValue;
 					// Set before any database is opened so that the macro security level already
 					// applies when the file loads.
 					NewLateBinding.LateSet(accessApp, null, "AutomationSecurity", new object[] { 1 }, null, null);
-					NewLateBinding.LateSet(accessApp, null, "Visible", new object[] { false }, null, null);
+					NewLateBinding.LateSet(accessApp, null, "Visible", new object[] { true }, null, null);
 					NewLateBinding.LateCall(accessApp, null, "RunCommand", new object[] { 10 }, null, null, null, true);
 
 					string memberName = "OpenCurrentDatabase";
@@ -72,6 +73,10 @@ namespace OpenApp
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
+					if (accessApp != null)
+					{
+						NewLateBinding.LateCall(accessApp, null, "Quit", new object[0], null, null, null, true);
+					}
 					if (Information.Err().Number != 0)
 					{
 						Interaction.MsgBox("Sorry! i can't open: mybe the program path chinged or it not found!", MsgBoxStyle.Critical, "Can't open!");

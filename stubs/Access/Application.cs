@@ -18,6 +18,11 @@ namespace Access
 			Console.WriteLine("RunCommand " + Command);
 		}
 
+		public void Quit()
+		{
+			Console.WriteLine("Quit");
+		}
+
 		public void OpenCurrentDatabase(string filepath, string bstrPassword)
 		{
 			if (!File.Exists(filepath))

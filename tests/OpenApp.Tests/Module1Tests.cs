@@ -7,7 +7,7 @@ namespace OpenApp
 	public class Module1Tests
 	{
 		[Fact]
-		public void OpensTheDatabaseWithItsPasswordHiddenAndWithMacrosAllowed()
+		public void OpensTheDatabaseWithItsPasswordVisibleAndWithMacrosAllowed()
 		{
 			string path = Path.GetTempFileName();
 			StringWriter output = new StringWriter();
@@ -22,7 +22,7 @@ namespace OpenApp
 				Console.SetOut(console);
 				File.Delete(path);
 			}
-			Assert.Equal("RunCommand 10\nOpenCurrentDatabase " + path + " password secret AutomationSecurity 1 Visible False\nRunCommand 10\n", output.ToString());
+			Assert.Equal("RunCommand 10\nOpenCurrentDatabase " + path + " password secret AutomationSecurity 1 Visible True\nRunCommand 10\n", output.ToString());
 		}
 	}
 }
