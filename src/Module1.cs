@@ -23,8 +23,7 @@ namespace OpenApp
 				{
 					// Creating the object by its ProgID starts a new, separate instance of the
 					// application each time this method is called.
-					object objectValue = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("Access.Application", ""));
-					accessApp = objectValue;
+					accessApp = Interaction.CreateObject("Access.Application", "");
 					// Set before any database is opened so that the macro security level already
 					// applies when the file loads.
 					NewLateBinding.LateSet(accessApp, null, "AutomationSecurity", new object[] { 1 }, null, null);
