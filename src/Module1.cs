@@ -30,7 +30,6 @@ namespace OpenApp
 					NewLateBinding.LateSet(accessApp, null, "Visible", new object[] { true }, null, null);
 					NewLateBinding.LateCall(accessApp, null, "RunCommand", new object[] { 10 }, null, null, null, true);
 
-					string memberName = "OpenCurrentDatabase";
 					object[] array = new object[]
 					{
 						AppPath,
@@ -49,7 +48,7 @@ namespace OpenApp
 					// Named arguments let the call bind by parameter name on the late-bound
 					// object. The copy-back flags allow any by-reference changes to be written
 					// back into the array.
-					NewLateBinding.LateCall(accessApp, null, memberName, array, argumentNames, null, copyBack, true);
+					NewLateBinding.LateCall(accessApp, null, "OpenCurrentDatabase", array, argumentNames, null, copyBack, true);
 					if (copyBack[0])
 					{
 						AppPath = Conversions.ToString(RuntimeHelpers.GetObjectValue(array[0]));
