@@ -55,7 +55,7 @@ namespace OpenApp
 				{
 					paswrd = Conversions.ToString(RuntimeHelpers.GetObjectValue(array[1]));
 				}
-				NewLateBinding.LateCall(accessApp, null, "runcommand", new object[] { 10 }, null, null, null, true);
+				NewLateBinding.LateCall(accessApp, null, "RunCommand", new object[] { 10 }, null, null, null, true);
 				accessApp = null;
 				Application.Exit();
 				// The Err number is only checked here after Exit has been requested. The catch
